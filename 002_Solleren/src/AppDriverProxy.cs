@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty type; holds no members.
+/// </summary>
+public class AppDriverProxy
+{
+}
