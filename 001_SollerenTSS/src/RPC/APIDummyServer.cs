@@ -48,6 +48,17 @@ namespace Solleren.TSS.RPC
         public RpcoderLogger Logger { get { return _api.Logger; } set { _api.Logger = value; } }
 
         /// <summary>
+        /// Handlers are added to and removed from the wrapped connection, so they fire for the calls
+        /// that reach it, not for those that an override delegate answers.
+        /// </summary>
+        public event Action<LitJson.Solleren.JsonData> Responded { add { _api.Responded += value; } remove { _api.Responded -= value; } }
+
+        /// <summary>
+        /// This passes straight through to the wrapped connection, like BaseUrl.
+        /// </summary>
+        public string DefaultErrorMessage { get { return _api.DefaultErrorMessage; } set { _api.DefaultErrorMessage = value; } }
+
+        /// <summary>
         /// Common parameters are kept only on the wrapped connection. Calls answered by an override
         /// delegate never see them.
         /// </summary>

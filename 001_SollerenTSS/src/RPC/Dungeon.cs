@@ -159,4 +159,16 @@ namespace Solleren.TSS.RPC
 							};
 		}
 	}
+
+	/// <summary>
+	/// Record of the dungeon replies whose members no file reads, so it carries none and is written
+	/// as an empty object.
+	/// </summary>
+	public class Dungeon
+	{
+		public override String ToString()
+		{
+			return "{}";
+		}
+	}
 }
