@@ -27,9 +27,7 @@ public class ApiTests : IDisposable
 
 	public ApiTests()
 	{
-		var free = Listen();
-		var port = Port(free);
-		free.Stop();
+		var port = FreePort();
 		server = new GameServer(port, folder);
 		api = new API("http://127.0.0.1:" + port);
 		api.Logger = log.Add;
@@ -53,6 +51,14 @@ public class ApiTests : IDisposable
 	static int Port(TcpListener listener)
 	{
 		return ((IPEndPoint)listener.LocalEndpoint).Port;
+	}
+
+	internal static int FreePort()
+	{
+		var free = Listen();
+		var port = Port(free);
+		free.Stop();
+		return port;
 	}
 
 	/// <summary>

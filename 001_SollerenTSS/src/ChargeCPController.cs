@@ -332,7 +332,8 @@ public class ChargeCPController : Solleren.TSS.Infrastructure.GameEventDrivenBeh
     /// <param name="productIds"> 指定のproductIdのみを生成する場合にセットする</param>
     void CreateCPItems(string[] productIds)
     {
-        // Only the list is cleared here; button objects made by an earlier call are not destroyed.
+        // The buttons of an earlier call go, so that a rebuild shows only the new list.
+        CpBuyButtonList.ForEach(Destroy);
         CpBuyButtonList.Clear();
 
         // CPProductlistをもとにPrefabを生成

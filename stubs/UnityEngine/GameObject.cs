@@ -14,6 +14,8 @@ namespace UnityEngine
 
 		readonly List<Component> components = new List<Component>();
 
+		internal bool keptOnLoad;
+
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -87,6 +89,22 @@ namespace UnityEngine
 		internal static IEnumerable<GameObject> Shown()
 		{
 			return scene.Where(g => g.activeInHierarchy);
+		}
+
+		internal static IEnumerable<GameObject> Roots()
+		{
+			return scene.Where(g => g.transform.parent == null);
+		}
+
+		/// <summary>
+		/// Takes this object and its children out of the scene, to serve as a prefab: an asset that
+		/// Instantiate copies into the scene.
+		/// </summary>
+		public GameObject ToPrefab()
+		{
+			scene.Remove(this);
+			foreach (var child in transform.children) child.gameObject.ToPrefab();
+			return this;
 		}
 
 		internal static bool InScene(GameObject gameObject)

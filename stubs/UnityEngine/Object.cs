@@ -8,7 +8,16 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name { get; set; }
+		string objectName;
+
+		/// <summary>
+		/// A component's name is its game object's.
+		/// </summary>
+		public string name
+		{
+			get { return this is Component ? ((Component)this).gameObject.objectName : objectName; }
+			set { objectName = value; }
+		}
 
 		/// <summary>
 		/// A copy of a game object with its components and children; a field of a copied component
@@ -34,6 +43,22 @@ namespace UnityEngine
 				}
 			}
 			return copy;
+		}
+
+		/// <summary>
+		/// Keeps a game object when another scene is loaded.
+		/// </summary>
+		public static void DontDestroyOnLoad(Object target)
+		{
+			((GameObject)target).keptOnLoad = true;
+		}
+
+		/// <summary>
+		/// The shown game objects, or their components, of type T.
+		/// </summary>
+		public static T[] FindObjectsOfType<T>() where T : Object
+		{
+			return GameObject.Shown().SelectMany(g => g.GetComponents<Component>().Cast<Object>().Prepend(g)).OfType<T>().ToArray();
 		}
 
 		/// <summary>

@@ -1,0 +1,1 @@
+{"notification":{"enemy_me":false,"enemy_leader":false,"enemy_executive":false,"mail":0,"report":0,"reload_time":60,"presents":0},"resource_status":{},"user_point":{"sp":0,"cp":120,"kp":0},"alliance_conquer_info":{},"dungeon_queues":[]}
