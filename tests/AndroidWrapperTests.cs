@@ -4,11 +4,6 @@ using com.unity3d.player;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// The wrappers reach the plug-in through the engine's one current activity, so these tests run
-/// one at a time with the scene tests.
-/// </summary>
-[Collection("Device")]
 public class AndroidWrapperTests
 {
 	static PluginActivity InstallPlugin()

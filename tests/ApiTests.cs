@@ -13,7 +13,7 @@ using Xunit;
 
 /// <summary>
 /// The calls against the stand-in server on a free loopback port, with reply files written into a
-/// temp folder. One class, so the tests that set Debug.isDebugBuild never run alongside the others.
+/// temp folder.
 /// </summary>
 public class ApiTests : IDisposable
 {

@@ -13,7 +13,6 @@ using Xunit;
 /// The CP shop as the start and the host example join it, against the stand-in server and device;
 /// the user taps its buttons.
 /// </summary>
-[Collection("Device")]
 public class ChargeCPSceneTests : IDisposable
 {
 	const string Products = "{\"cp_product_mst\":["

@@ -4,6 +4,10 @@ using LitJson.Solleren;
 using Solleren.TSS.RPC;
 using Xunit;
 
+// The tests share the engine, the device, the JSON mapper's importers and Debug.isDebugBuild, which
+// are static: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class JsonTests
 {
 	[Fact]
