@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -23,8 +22,7 @@ namespace UnityEngine
 			foreach (var behaviour in GameObject.Shown().SelectMany(g => g.GetComponents<MonoBehaviour>()).Except(started).ToList())
 			{
 				started.Add(behaviour);
-				var start = behaviour.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (start != null) start.Invoke(behaviour, null);
+				behaviour.Call("Start");
 			}
 			foreach (var coroutine in coroutines.ToList())
 			{

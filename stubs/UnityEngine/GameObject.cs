@@ -155,8 +155,7 @@ namespace UnityEngine
 			foreach (var child in transform.children.ToList()) child.gameObject.Remove();
 			foreach (var behaviour in components.OfType<MonoBehaviour>())
 			{
-				var onDestroy = behaviour.GetType().GetMethod("OnDestroy", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (onDestroy != null) onDestroy.Invoke(behaviour, null);
+				behaviour.Call("OnDestroy");
 			}
 			scene.Remove(this);
 		}
@@ -242,6 +241,15 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(System.Collections.IEnumerator routine)
 		{
 			return EngineLoop.Run(this, routine);
+		}
+
+		/// <summary>
+		/// Calls the engine's message of that name (Start, OnDestroy) when the behaviour has it.
+		/// </summary>
+		internal void Call(string message)
+		{
+			var method = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			if (method != null) method.Invoke(this, null);
 		}
 	}
 
