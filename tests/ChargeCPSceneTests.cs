@@ -160,6 +160,20 @@ public class ChargeCPSceneTests : IDisposable
 	}
 
 	[Fact]
+	public void AnErrorReplyForTheListShowsItsMessageAndCloseGoesToTheNamedScene()
+	{
+		Reply("master/product_master.php", "{\"rpcoderError\":{\"errorType\":\"TRANSITION\",\"message\":\"Session expired\",\"targetScene\":\"Start\"}}");
+
+		Open();
+
+		Assert.Equal("Session expired", Dialog());
+		Assert.Empty(Items());
+		Tap(DialogButton(0));
+		Frames(() => Application.loadedLevelName == "Start");
+		Assert.Empty(UnityEngine.Object.FindObjectsOfType<ChargeCPController>());
+	}
+
+	[Fact]
 	public void BuyingAsksFirstAndAnUnpaidPurchaseChargesNothing()
 	{
 		Open();
