@@ -83,7 +83,6 @@ public class JsonTests
 		Assert.Null((string)data["a"]);
 		Assert.Null((int?)data["a"]);
 		Assert.Null((bool?)data["a"]);
-		Assert.Null((double?)data["a"]);
 	}
 
 	[Fact]

@@ -13,7 +13,6 @@ namespace Solleren.TSS.RPC
 		/// </summary>
 		public static String ToJson ( this Int32 item ) { return Write( w => w.Write( item ) ); }
 		public static String ToJson ( this Int32? item ) { return Write( w => { if( item.HasValue ) w.Write( item.Value ); else w.Write( null ); } ); }
-		public static String ToJson ( this Int64 item ) { return Write( w => w.Write( item ) ); }
 		public static String ToJson ( this Boolean item ) { return Write( w => w.Write( item ) ); }
 		public static String ToJson ( this Boolean? item ) { return Write( w => { if( item.HasValue ) w.Write( item.Value ); else w.Write( null ); } ); }
 		public static String ToJson ( this Double item ) { return Write( w => w.Write( item ) ); }

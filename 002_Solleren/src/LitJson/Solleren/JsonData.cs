@@ -56,7 +56,6 @@ namespace LitJson.Solleren
         public JsonData this[int index]
         {
             get { return AsArray()[index]; }
-            set { AsArray()[index] = value; }
         }
 
         public bool ContainsKey(string key)
@@ -76,11 +75,6 @@ namespace LitJson.Solleren
             var writer = new JsonWriter();
             WriteJson(this, writer);
             return writer.ToString();
-        }
-
-        public override string ToString()
-        {
-            return ToJson();
         }
 
         static void WriteJson(JsonData data, JsonWriter writer)
@@ -141,10 +135,6 @@ namespace LitJson.Solleren
         public static implicit operator JsonData(string data) { return data == null ? null : new JsonData(data); }
         public static implicit operator JsonData(int data) { return new JsonData(data); }
         public static implicit operator JsonData(bool data) { return new JsonData(data); }
-        public static implicit operator JsonData(double data) { return new JsonData(data); }
-        public static implicit operator JsonData(int? data) { return data == null ? null : new JsonData(data.Value); }
-        public static implicit operator JsonData(bool? data) { return data == null ? null : new JsonData(data.Value); }
-        public static implicit operator JsonData(double? data) { return data == null ? null : new JsonData(data.Value); }
 
         public static explicit operator string(JsonData data) { return data == null ? null : Get<string>(data); }
         public static explicit operator int(JsonData data) { return Get<int>(data); }
@@ -152,6 +142,5 @@ namespace LitJson.Solleren
         public static explicit operator double(JsonData data) { return Get<double>(data); }
         public static explicit operator int?(JsonData data) { return data == null ? (int?)null : Get<int>(data); }
         public static explicit operator bool?(JsonData data) { return data == null ? (bool?)null : Get<bool>(data); }
-        public static explicit operator double?(JsonData data) { return data == null ? (double?)null : Get<double>(data); }
     }
 }
