@@ -69,11 +69,19 @@ public class ApiTests : IDisposable
 		while (call.MoveNext()) Thread.Sleep(1);
 	}
 
-	void Reply(string path, string reply)
+	/// <summary>
+	/// Puts the reply file of the path into the server's folder.
+	/// </summary>
+	internal static void Reply(string folder, string path, string reply)
 	{
 		var file = Path.Combine(folder, path.TrimStart('/'));
 		Directory.CreateDirectory(Path.GetDirectoryName(file));
 		File.WriteAllText(file, reply);
+	}
+
+	void Reply(string path, string reply)
+	{
+		Reply(folder, path, reply);
 	}
 
 	/// <summary>

@@ -50,13 +50,12 @@ public class ChargeCPSceneTests : IDisposable
 			UnityEngine.Object.Destroy(root);
 		}
 		EngineLoop.Frame();
+		Directory.Delete(folder, true);
 	}
 
 	void Reply(string path, string json)
 	{
-		var file = Path.Combine(folder, path);
-		Directory.CreateDirectory(Path.GetDirectoryName(file));
-		File.WriteAllText(file, json);
+		ApiTests.Reply(folder, path, json);
 	}
 
 	void Open(bool mobageMode = false)
