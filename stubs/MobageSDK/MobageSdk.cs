@@ -9,7 +9,7 @@ namespace MobageSDK
 		public static bool LoggedIn { get; set; }
 
 		/// <summary>
-		/// The player that paid in the payment dialog.
+		/// Whether the player pays in the payment dialog.
 		/// </summary>
 		public static bool PaysTransactions { get; set; }
 
