@@ -188,6 +188,16 @@ public class ApiTests : IDisposable
 	}
 
 	[Fact]
+	public void TrainTroopSendsTheCardAndReadsTheQueuesVillage()
+	{
+		var reply = Check<TrainTroopResponse>("/card/train_troop.php", "{\"action_type\":1,\"queue\":{\"queue_id\":8,\"create_date\":\"a\",\"reserve_date\":\"b\",\"operation_kind_id\":3,"
+			+ "\"village_id\":6,\"card_id\":4,\"troop_count\":20,\"reload_time\":null}}",
+			success => api.TrainTroop(4, 20, success), "{\"card_id\":4,\"train_count\":20" + Session);
+		Assert.Equal(20, reply.Queue.TroopCount);
+		Assert.Equal(6, reply.Queue.VillageId);
+	}
+
+	[Fact]
 	public void UnionLevelUpSendsTheMaterialsAsAnArray()
 	{
 		var reply = Check<UnionLevelUpResponse>("/union/levelup.php", "{\"card\":{},\"result_type\":2,\"help_message\":\"great\",\"alliance_level\":4,\"resource\":{}}",

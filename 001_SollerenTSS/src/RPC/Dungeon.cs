@@ -25,7 +25,7 @@ namespace Solleren.TSS.RPC
 		public override String ToString()
 		{
 			var elems = new String[] { 
-				"\"dungeon\":[" + String.Join(",", this.Dungeon.Select(i => JsonExtensions.ToJson(i) ).ToArray()) + "]", 
+				"\"dungeon\":" + (Dungeon != null ? "[" + String.Join(",", Dungeon.Select(i => JsonExtensions.ToJson(i) ).ToArray()) + "]" : "null"), 
 				"\"hunting_unit_max_num\":" + JsonExtensions.ToJson(HuntingUnitMaxNum), 
 				"\"hunting_unit_num\":" + JsonExtensions.ToJson(HuntingUnitNum), 
 				"\"message\":" + JsonExtensions.ToJson(Message), 

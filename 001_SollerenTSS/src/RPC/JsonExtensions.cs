@@ -977,6 +977,12 @@ namespace Solleren.TSS.RPC
 	        }
 			{
 				JsonData tempData1;
+				if( jsonData.TryGetValue( "village_id", out tempData1 ) ) {
+					result.VillageId = ( Int32 )tempData1;
+				}
+	        }
+			{
+				JsonData tempData1;
 				if( jsonData.TryGetValue( "card_id", out tempData1 ) ) {
 					result.CardId = ( Int32 )tempData1;
 				}

@@ -12,6 +12,7 @@ namespace Solleren.TSS.RPC
 		public String CreateDate { get; set; }   // "create_date" : string
 		public String ReserveDate { get; set; }   // "reserve_date" : string
 		public Int32 OperationKindId { get; set; }   // "operation_kind_id" : int
+		public Int32 VillageId { get; set; }   // "village_id" : int
 		public Int32 CardId { get; set; }   // "card_id" : int
 		public Int32 TroopCount { get; set; }   // "troop_count" : int
 		public Nullable<Int32> ReloadTime { get; set; }   // "reload_time" : int
@@ -23,6 +24,7 @@ namespace Solleren.TSS.RPC
 				"\"create_date\":" + JsonExtensions.ToJson(CreateDate), 
 				"\"reserve_date\":" + JsonExtensions.ToJson(ReserveDate), 
 				"\"operation_kind_id\":" + JsonExtensions.ToJson(OperationKindId), 
+				"\"village_id\":" + JsonExtensions.ToJson(VillageId), 
 				"\"card_id\":" + JsonExtensions.ToJson(CardId), 
 				"\"troop_count\":" + JsonExtensions.ToJson(TroopCount), 
 				"\"reload_time\":" + JsonExtensions.ToJson(ReloadTime), 
