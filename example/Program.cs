@@ -12,7 +12,7 @@ public static class Program
 		var device = new PluginActivity();
 		device.StoreProductIds.AddRange(new[] { "cp_100", "cp_500", "cp_1200" });
 		com.unity3d.player.UnityPlayer.currentActivity = device;
-		ChargeCPScene.Play(args.Length > 0 ? args[0] : "001_SollerenTSS/settings.json");
+		ChargeCPScene.Play(args.Length > 0 ? args[0] : "settings.json");
 		System.Console.WriteLine(ChargeCPScene.Describe());
 		return 0;
 	}
