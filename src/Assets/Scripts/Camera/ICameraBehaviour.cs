@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Irrelevant.Assets.Scripts.Camera
+namespace Assets.Scripts.Camera
 {
 	internal interface ICameraBehaviour
 	{
