@@ -20,7 +20,7 @@ public class AndroidWebViewWrapper : MonoBehaviour
     }
 
     /// <summary>
-    /// Declared here but never raised by the code shown.
+    /// Declared here but never raised.
     /// </summary>
     public static event Action Opened;
 

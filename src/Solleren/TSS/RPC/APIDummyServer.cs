@@ -1542,7 +1542,7 @@ namespace Solleren.TSS.RPC
         }
 
         /// <summary>
-        /// MessageIdC may be null. The name is kept as declared.
+        /// MessageIdC may be null.
         /// </summary>
         public class CheckOneLineMessageRequest
         {
@@ -1703,9 +1703,6 @@ namespace Solleren.TSS.RPC
             return _api.GetMap(mapX, mapY, sideLength, success, error ?? ErrorHandler, throwIfCancelRequested, reportProgress);
         }
 
-        /// <summary>
-        /// The field names Ix and Iy are kept as declared.
-        /// </summary>
         public class GetMapOutlineRequest
         {
             public int Ix;

@@ -144,7 +144,7 @@ namespace Solleren.TSS.RPC
 		IEnumerator GetOAuthTokenMobageNative(Action<GetOAuthTokenMobageNativeResponse> success, RpcoderErrorHandler error, Action throwIfCancelRequested, Action<float> reportProgress);
 
 		/// <summary>
-		/// The verifier and oauthToken values are sent as they are. Their keys are masked to "***"
+		/// The verifier and oauthToken values are sent as they are. Their values are masked to "***"
 		/// only in the request log line.
 		/// </summary>
 		IEnumerator AuthorizeMobageNative(int mobageUserId, string userIdHash, string verifier, string oauthToken, string loginToken, Action<AuthorizeMobageNativeResponse> success);

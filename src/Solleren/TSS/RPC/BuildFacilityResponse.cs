@@ -16,7 +16,8 @@ namespace Solleren.TSS.RPC {
         public UserPoint UserPoint;
         
         /// <summary>
-        /// Only UserPoint is null checked on writing; Queue and ResourceStatus must be set.
+        /// Only UserPoint is null checked here; a null Queue or ResourceStatus is written as JSON
+        /// null by its ToJson.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{

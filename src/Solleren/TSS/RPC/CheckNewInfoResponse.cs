@@ -19,8 +19,8 @@ namespace Solleren.TSS.RPC {
         public List<QueueBattle> DungeonQueues;
         
         /// <summary>
-        /// Only DungeonQueues is null checked and written as JSON null; the other four members must
-        /// be set or writing throws.
+        /// Only DungeonQueues is null checked here; the other four members' ToJson writes a null
+        /// member as JSON null.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{
@@ -38,8 +38,8 @@ namespace Solleren.TSS.RPC {
         }
 
         /// <summary>
-        /// Each member falls back to null when its key is absent, so a parsed instance may still
-        /// fail on ToString.
+        /// Each member falls back to null when its key is absent, and ToString writes it as JSON
+        /// null.
         /// </summary>
         public static CheckNewInfoResponse Parse(LitJson.Solleren.JsonData jsonData) {
             return new CheckNewInfoResponse {

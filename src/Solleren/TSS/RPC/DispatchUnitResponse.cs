@@ -12,7 +12,7 @@ namespace Solleren.TSS.RPC {
         public QueueBattle Queue;
         
         /// <summary>
-        /// Queue is written unchecked, so a response parsed without "queue" cannot be written back.
+        /// Queue is written through its ToJson, so a response parsed without "queue" writes it as null.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{

@@ -33,8 +33,8 @@ namespace Solleren.TSS.RPC
         }
 
         /// <summary>
-        /// If game_world is absent, GameWorld ends up null, assuming the lookup returns null for a
-        /// missing key.
+        /// If game_world is absent, GameWorld ends up null, as the lookup returns null for a missing
+        /// key.
         /// </summary>
         public static GetForceLoginWorldResponse Parse(JsonData jsonData)
         {

@@ -71,7 +71,7 @@ namespace Solleren.TSS.RPC
 		}
 
 		/// <summary>
-		/// One record a JSON array element, in the array's order; a null node gives a null list.
+		/// One record per JSON array element, in the array's order; a null node gives a null list.
 		/// </summary>
 		static List<T> CreateList<T> ( JsonData jsonData, Func<JsonData, T> create )
 		{

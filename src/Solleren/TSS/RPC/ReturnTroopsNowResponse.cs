@@ -12,7 +12,7 @@ namespace Solleren.TSS.RPC {
         public UserPoint UserPoint;
         
         /// <summary>
-        /// Both members must be non-null to write.
+        /// A null member is written as JSON null by its ToJson.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{

@@ -12,7 +12,7 @@ namespace Solleren.TSS.RPC {
         public ResourceSet Resource;
         
         /// <summary>
-        /// Both members are written with ToJson unchecked, so both must be set.
+        /// A null member is written as JSON null by its ToJson.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{

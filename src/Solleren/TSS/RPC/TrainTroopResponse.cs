@@ -12,7 +12,7 @@ namespace Solleren.TSS.RPC {
         public QueueTroop Queue;
         
         /// <summary>
-        /// Queue must be set before writing, since it is not checked for null.
+        /// A null Queue is written as JSON null by its ToJson.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{

@@ -6,7 +6,7 @@ using LitJson.Solleren;
 namespace Solleren.TSS.RPC
 {
 	/// <summary>
-	/// Reply to a unit level-up: the updated card, a result code, a help text, the alliance level
+	/// Reply to a union level-up: the updated card, a result code, a help text, the alliance level
 	/// and the remaining resources.
 	/// </summary>
 	public class UnionLevelUpResponse

@@ -12,7 +12,7 @@ namespace Solleren.TSS.RPC {
         public CampaignInfo CampaignInfo;
         
         /// <summary>
-        /// Calls ToJson on both members directly, so both must be set before writing.
+        /// A null member is written as JSON null by its ToJson.
         /// </summary>
         public override string ToString() {
             var keyValues = new string[]{
