@@ -37,7 +37,7 @@ public class ChargeCPController : Solleren.TSS.Infrastructure.GameEventDrivenBeh
     SpriteText balloonMessage;
 
     /// <summary>
-    /// CP購入メメッセージのラベル
+    /// CP購入メッセージのラベル
     /// </summary>
     [SerializeField]
     SpriteText cpPurchaseNotes;
@@ -623,11 +623,7 @@ public class ChargeCPController : Solleren.TSS.Infrastructure.GameEventDrivenBeh
 
             // The check is true if at least one product is exhibited, whatever IDs the hook
             // returned.
-            var isExhibition = Solleren.TSS.Models.GameModel.Current.CpCharger.CpProductlist.Any(x =>
-            {
-                var exhibition = true;
-                return x.IsExhibition == exhibition;
-            });
+            var isExhibition = Solleren.TSS.Models.GameModel.Current.CpCharger.CpProductlist.Any(x => x.IsExhibition);
 
             SetViewComponents(isExhibition);
 

@@ -9,12 +9,12 @@ public delegate string GetAssetPathDelegate( UnityEngine.Object asset );
 /// <summary>
 /// Gets a guid given a path
 /// </summary>
-public delegate string GUIDFromPathDelegate( string guid );
+public delegate string GUIDFromPathDelegate( string path );
 
 /// <summary>
 /// Gets a path given a guid
 /// </summary>
-public delegate string PathFromGUIDDelegate( string path );
+public delegate string PathFromGUIDDelegate( string guid );
 
 /// <summary>
 /// Loads the asset given the path and type

@@ -386,8 +386,8 @@ namespace Solleren.TSS.RPC
 			if (error == null) error = ErrorHandler;
 			if (errorText != null)
 			{
-								// The GET error text has no body to show, so only the URL, which
-								// already contains any query, is appended.
+								// The GET error text has no body to show, so only the URL, without
+								// its query, is appended.
 								error(RETENTION, DefaultErrorMessage + (Debug.isDebugBuild ? "\n" + BaseUrl + path + "\n" + errorText : string.Empty), null);
                             }
 			else
@@ -804,8 +804,8 @@ namespace Solleren.TSS.RPC
 			args["direction_id"] = directionId;
 			args["device_name"] = deviceName;
 			if (deviceToken != null) args["device_token"] = deviceToken;
-			// The list becomes a JSON array of strings. The null argument to ToJsonData is passed
-			// as it stands.
+			// The list becomes a JSON array of strings. With a null converter, ToJsonData writes the
+			// strings as plain values.
 			if (subWorldCards != null) args["sub_world_cards"] = subWorldCards.ToJsonData(null);
 			string text = null;
 			string errorText = null;
@@ -2427,8 +2427,7 @@ namespace Solleren.TSS.RPC
                 HandleDebugMessage(jsonData, Log);
                 // A true result means the error handler has already run. Success is then skipped
                 // and Responded is not raised.
-                var result = HandleError(jsonData, error);
-                if (!result)
+                if (!HandleError(jsonData, error))
                 {
                     // コールバックに対象のJSON-DATAを返します
                     success(parser(jsonData));
@@ -2452,10 +2451,10 @@ namespace Solleren.TSS.RPC
 		/// </summary>
 		/// <param name="url">接続URL</param>
 		/// <param name="data">送信データ</param>
-		/// <param name="throwIfCancelRequested">キャンセル用delegete</param>
-		/// <param name="reportProgress">通信状況通知向けdelegete</param>
-		/// <param name="success">通信成功時処理向けdelegete</param>
-		/// <param name="error">通信エラー時処理向けdelegete</param>
+		/// <param name="throwIfCancelRequested">キャンセル用delegate</param>
+		/// <param name="reportProgress">通信状況通知向けdelegate</param>
+		/// <param name="success">通信成功時処理向けdelegate</param>
+		/// <param name="error">通信エラー時処理向けdelegate</param>
 		private IEnumerable GetTextFromWww(string url, IDictionary<string, object> data, Action throwIfCancelRequested, Action<float> reportProgress, Action<string> success, Action<string> error)
 		{
 			// Common parameters are copied into the caller's dictionary, so that dictionary is
@@ -2515,10 +2514,10 @@ namespace Solleren.TSS.RPC
         /// </summary>
         /// <param name="url">接続URL</param>
         /// <param name="data">送信データ</param>
-        /// <param name="throwIfCancelRequested">キャンセル用delegete</param>
-        /// <param name="reportProgress">通信状況通知向けdelegete</param>
-        /// <param name="success">通信成功時処理向けdelegete</param>
-        /// <param name="error">通信エラー時処理向けdelegete</param>
+        /// <param name="throwIfCancelRequested">キャンセル用delegate</param>
+        /// <param name="reportProgress">通信状況通知向けdelegate</param>
+        /// <param name="success">通信成功時処理向けdelegate</param>
+        /// <param name="error">通信エラー時処理向けdelegate</param>
         private IEnumerable PostTextFromWww(string url, LitJson.Solleren.JsonData data, Action throwIfCancelRequested, Action<float> reportProgress, Action<string> success, Action<string> error)
         {
 			// The common parameters are written into the caller's JsonData. The debug error text
